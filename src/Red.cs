@@ -511,12 +511,10 @@ public class Red : MonoBehaviour
         check5 = PlayerPrefs.GetInt("check5");
         check6 = PlayerPrefs.GetInt("check6");
 
-        // The message shows only on frames where Score equals the threshold exactly, so skipping
-        // past 1000 shows nothing. The value written back is the one just read, so the stored flag
-        // never changes and the check != 5 never stops it.
-        if ( Score == 1000 & PlayGame.DiffNum == 1 & check2 != 5)
+        // Each message shows once: its flag is stored as 5 the first time its threshold is reached.
+        if ( Score >= 1000 & PlayGame.DiffNum == 1 & check2 != 5)
         {
-            PlayerPrefs.SetInt("check2", check2);
+            PlayerPrefs.SetInt("check2", 5);
             GameObject canvas = GameObject.Find("Canvas");
             Text t2 = Instantiate(InstructMid, T2, Quaternion.identity);
             t2.transform.SetParent(canvas.transform, false);
@@ -526,9 +524,9 @@ public class Red : MonoBehaviour
             Destroy(t2, 10);
         }
 
-        if (Score == 600 & PlayGame.DiffNum == 2 & check3 != 5)
+        if (Score >= 600 & PlayGame.DiffNum == 2 & check3 != 5)
         {
-            PlayerPrefs.SetInt("check3", check3);
+            PlayerPrefs.SetInt("check3", 5);
             GameObject canvas1 = GameObject.Find("Canvas");
             Text t2 = Instantiate(InstructMid, T2, Quaternion.identity);
             t2.transform.SetParent(canvas1.transform, false);
@@ -536,9 +534,9 @@ public class Red : MonoBehaviour
             t2.color = Color.red;
             Destroy(t2, 10);
         }
-        if (Score == 500 & PlayGame.DiffNum == 3 & check4 != 5)
+        if (Score >= 500 & PlayGame.DiffNum == 3 & check4 != 5)
         {
-            PlayerPrefs.SetInt("check4", check4);
+            PlayerPrefs.SetInt("check4", 5);
             GameObject canvas2 = GameObject.Find("Canvas");
             Text t2 = Instantiate(InstructMid, T2, Quaternion.identity);
             t2.transform.SetParent(canvas2.transform, false);
@@ -547,11 +545,9 @@ public class Red : MonoBehaviour
 
             Destroy(t2, 10);
         }
-        // NumOfPLay is fixed for the whole run, so on the 200th or 400th play this message is made
-        // again every frame.
         if (NumOfPLay == 200 & check5 != 5)
         {
-            PlayerPrefs.SetInt("check5", check5);
+            PlayerPrefs.SetInt("check5", 5);
             GameObject canvas2 = GameObject.Find("Canvas");
             Text t2 = Instantiate(InstructMid, T2, Quaternion.identity);
             t2.transform.SetParent(canvas2.transform, false);
@@ -562,7 +558,7 @@ public class Red : MonoBehaviour
         }
         if (NumOfPLay == 400 & check6 != 5)
         {
-            PlayerPrefs.SetInt("check6", check6);
+            PlayerPrefs.SetInt("check6", 5);
             GameObject canvas2 = GameObject.Find("Canvas");
             Text t2 = Instantiate(InstructMid, T2, Quaternion.identity);
             t2.transform.SetParent(canvas2.transform, false);
