@@ -59,6 +59,7 @@ namespace UnityEngine
         public static void Frame()
         {
             frames++;
+            // Counted from whole frames, so that timers fall due on the frame they name.
             time = frames * 0.02;
             foreach (MonoBehaviour m in Behaviours())
             {
