@@ -61,7 +61,9 @@ namespace UnityEngine
             frames++;
             // Counted from whole frames, so that timers fall due on the frame they name.
             time = frames * 0.02;
-            foreach (MonoBehaviour m in Behaviours())
+            // Behaviours made during this frame wait for the next one, so one list serves it.
+            List<MonoBehaviour> behaviours = Behaviours();
+            foreach (MonoBehaviour m in behaviours)
             {
                 if (!m.started)
                 {
@@ -69,20 +71,14 @@ namespace UnityEngine
                     Call(m, "Start");
                 }
             }
-            foreach (MonoBehaviour m in Behaviours())
+            foreach (MonoBehaviour m in behaviours)
             {
-                if (m.started)
-                {
-                    Call(m, "FixedUpdate");
-                }
+                Call(m, "FixedUpdate");
             }
             Physics();
-            foreach (MonoBehaviour m in Behaviours())
+            foreach (MonoBehaviour m in behaviours)
             {
-                if (m.started)
-                {
-                    Call(m, "Update");
-                }
+                Call(m, "Update");
             }
             foreach (Invoke i in invokes.ToArray())
             {
