@@ -151,8 +151,8 @@ public class Red : MonoBehaviour
         // added what i needed and does not stick out as obtrusive as the ones i planned
         AdNum = PlayerPrefs.GetInt("AdNum");
         AdNum++;
-        // AdNum goes up by one each run and is reset only after an ad is actually shown. If it is
-        // already past 5 and no ad was ready, the checks for exactly 5 never match again.
+        // AdNum goes up by one each run and is reset only after an ad is actually shown, so a
+        // count past 5 left by a run with no ad ready still shows one.
         PlayerPrefs.SetInt("AdNum", AdNum);
         print(NumOfPLay);
 
@@ -228,20 +228,18 @@ public class Red : MonoBehaviour
             Text t1 = Instantiate(InstructLeft, T1, Quaternion.identity);
             t1.transform.SetParent(canvas.transform, false);
             t1.text = "Tap the Left to slow down";
-            // Destroy(t1, 10) removes only the Text component after 10 seconds; its GameObject
-            // stays in the scene.
-            Destroy(t1, 10);
+            Destroy(t1.gameObject, 10);
 
 
             Text t2 = Instantiate(InstructMid, T2, Quaternion.identity);
             t2.transform.SetParent(canvas.transform, false);
             t2.text = "Try to dodge the blocks and jump over the holes.";
-            Destroy(t2, 10);
+            Destroy(t2.gameObject, 10);
 
             Text t3 = Instantiate(InstructRight, T3, Quaternion.identity);
             t3.transform.SetParent(canvas.transform, false);
             t3.text = "Tap the right for a speed boost";
-            Destroy(t3, 10);
+            Destroy(t3.gameObject, 10);
 
         }
 
@@ -303,7 +301,7 @@ public class Red : MonoBehaviour
             if(positiony < -1)
             {
                 //pop up ad skip
-                if(AdNum == 5 & Advertisement.IsReady())
+                if(AdNum >= 5 & Advertisement.IsReady())
                 {
                     AdNum = 0;
                     PlayerPrefs.SetInt("AdNum", AdNum);
@@ -472,7 +470,7 @@ public class Red : MonoBehaviour
     private void OnTriggerEnter2D(Collider2D collision)
     {
         //pic ad
-        if (AdNum == 5 & Advertisement.IsReady())
+        if (AdNum >= 5 & Advertisement.IsReady())
         {
             AdNum = 0;
             PlayerPrefs.SetInt("AdNum", AdNum);
@@ -521,7 +519,7 @@ public class Red : MonoBehaviour
             t2.text = "You Unlock A New Character!";
             t2.color = Color.red;
 
-            Destroy(t2, 10);
+            Destroy(t2.gameObject, 10);
         }
 
         if (Score >= 600 & PlayGame.DiffNum == 2 & check3 != 5)
@@ -532,7 +530,7 @@ public class Red : MonoBehaviour
             t2.transform.SetParent(canvas1.transform, false);
             t2.text = "You Unlock A New Character!";
             t2.color = Color.red;
-            Destroy(t2, 10);
+            Destroy(t2.gameObject, 10);
         }
         if (Score >= 500 & PlayGame.DiffNum == 3 & check4 != 5)
         {
@@ -543,7 +541,7 @@ public class Red : MonoBehaviour
             t2.text = "You Unlock A New Character!";
             t2.color = Color.red;
 
-            Destroy(t2, 10);
+            Destroy(t2.gameObject, 10);
         }
         if (NumOfPLay == 200 & check5 != 5)
         {
@@ -554,7 +552,7 @@ public class Red : MonoBehaviour
             t2.text = "You Unlock A New Character";
             t2.color = Color.red;
 
-            Destroy(t2, 10);
+            Destroy(t2.gameObject, 10);
         }
         if (NumOfPLay == 400 & check6 != 5)
         {
@@ -565,7 +563,7 @@ public class Red : MonoBehaviour
             t2.text = "You Unlock A New Character";
             t2.color = Color.red;
 
-            Destroy(t2, 10);
+            Destroy(t2.gameObject, 10);
         }
 
 

@@ -6,7 +6,7 @@ public class blockMaker : MonoBehaviour
 {
     /// <summary>
     /// Nothing here ever destroys a platform or ground piece, so one new ground piece is added
-    /// every frame for the whole run.
+    /// each time groundX moves, for the whole run.
     /// </summary>
     public GameObject objects;
     public GameObject ground;
@@ -22,6 +22,8 @@ public class blockMaker : MonoBehaviour
     private int score;
     //groundX is for the ground Objects but because i spawn them every frame they had to be different 
     public float groundX;
+    //where the last ground piece went, so a frame that leaves groundX alone adds none
+    private float lastGroundX = float.NaN;
     /// <summary>
     /// randX is drawn each frame from 0 to 5. Values 4 and 5 place a platform, 0 can open a gap, 2
     /// widens the ground, and 1 and 3 do nothing extra.
@@ -125,9 +127,13 @@ public class blockMaker : MonoBehaviour
 
 
         //instantiates the background depending on the gounX
-        GameObject groundObj = Instantiate(ground);
-        // The ground piece is placed at y 0 every frame, even on frames that spawn no platform.
-        groundObj.transform.position = new Vector2(groundX, 0);
+        if (groundX != lastGroundX)
+        {
+            GameObject groundObj = Instantiate(ground);
+            // The ground piece is placed at y 0, even on frames that spawn no platform.
+            groundObj.transform.position = new Vector2(groundX, 0);
+            lastGroundX = groundX;
+        }
     
 
 

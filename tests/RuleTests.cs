@@ -82,6 +82,8 @@ public class RuleTests
     {
         Assert.Contains("An ad was shown", Die(4));
         Assert.Equal(0, PlayerPrefs.GetInt("AdNum"));
+        // A count left past 5 by a run with no ad ready still shows one.
+        Assert.Contains("An ad was shown", Die(5));
         Assert.DoesNotContain("An ad was shown", Die(0));
         Assert.Equal(1, PlayerPrefs.GetInt("AdNum"));
     }
@@ -131,6 +133,9 @@ public class RuleTests
             // A step is the gap plus 4 or 5, and 6 more for each hole made in between.
             Assert.All(steps, s => Assert.Contains(s % 6, new[] { 4, 5 }));
             Assert.Contains(steps, s => s < 6);
+            // One ground piece a spot, however many frames leave groundX where it was.
+            float[] ground = Game.Named("Ground(Clone)").Select(o => o.transform.position.x).ToArray();
+            Assert.Equal(ground.Distinct().Count(), ground.Length);
         }
 
         Game.StartRun(1, 1);
