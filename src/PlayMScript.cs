@@ -17,28 +17,28 @@ public class PlayMScript : MonoBehaviour
     void Update()
     {
 
-        float gs;
-        gs = transform.position.y;
+        float positionY;
+        positionY = transform.position.y;
 
-        float fs;
-        fs = transform.position.x;
+        float positionX;
+        positionX = transform.position.x;
 
         // Int arguments give a whole number from -80 to 79; the upper bound is exclusive.
-        float biln = Random.Range(-80,80);
+        float pushX = Random.Range(-80,80);
 
-        if (gs <= -3f)
+        if (positionY <= -3f)
         {
             // Beyond 11 on either side, the random push is replaced by one back toward centre.
-            if (fs < -11f)
+            if (positionX < -11f)
             {
-                biln = 40f;
+                pushX = 40f;
             }
-            if (fs > 11f)
+            if (positionX > 11f)
             {
-                biln = -40f;
+                pushX = -40f;
             }
-            Vector3 zjkc = new Vector3(biln, 100, 0);
-            rb.AddForce(zjkc);
+            Vector3 force = new Vector3(pushX, 100, 0);
+            rb.AddForce(force);
         }
 
     }
